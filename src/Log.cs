@@ -98,8 +98,8 @@ namespace BartenderPrintConsole
         {
             try
             {
-                // Path is built as directory\name.extension, e.g. C:\logs\app.log.
-                this.FullPath = string.Format("{0}\\{1}.{2}", DirectoryPath, FileName, Extension);
+                // Path is built as directory + name.extension by Path.Combine, e.g. C:\logs\app.log on Windows.
+                this.FullPath = Path.Combine(DirectoryPath, string.Format("{0}.{1}", FileName, Extension));
                 this.log = new StreamWriter(this.FullPath, this.AppendLog);
                 this.log.AutoFlush = true;
             }
@@ -128,7 +128,7 @@ namespace BartenderPrintConsole
                         // app-2024-3-7.log for app.log. File.Copy throws if that name already
                         // exists, so a second rollover on the same day fails and the outer catch
                         // drops that line.
-                        string s = string.Format("{0}\\{1}{2}.{3}", DirectoryPath, FileName, "-" + DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString(), Extension);
+                        string s = Path.Combine(DirectoryPath, string.Format("{0}{1}.{2}", FileName, "-" + DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString(), Extension));
                         File.Copy(FullPath, s);
                         File.Delete(FullPath);
                         createLog();
