@@ -121,15 +121,14 @@ namespace BartenderPrintConsole
                     // includes everything written so far.
                     if (fileInfo.Length > MaxLogSize)
                     {
-                        // Closing first releases the file handle so the copy and delete can
+                        // Closing first releases the file handle so the read and delete can
                         // proceed; createLog then reopens the same path as a new file.
                         this.log.Close();
                         // Archive name takes a date suffix without zero padding, e.g.
-                        // app-2024-3-7.log for app.log. File.Copy throws if that name already
-                        // exists, so a second rollover on the same day fails and the outer catch
-                        // drops that line.
+                        // app-2024-3-7.log for app.log. The file's text is added to the end of
+                        // that day's archive, so a later rollover on the same day keeps it too.
                         string s = Path.Combine(DirectoryPath, string.Format("{0}{1}.{2}", FileName, "-" + DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString(), Extension));
-                        File.Copy(FullPath, s);
+                        File.AppendAllText(s, File.ReadAllText(FullPath));
                         File.Delete(FullPath);
                         createLog();
                     }

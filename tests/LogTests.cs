@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace BartenderPrintConsole
@@ -35,6 +37,23 @@ namespace BartenderPrintConsole
             string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Write(directory, LogType.Debug, true);
             Assert.Equal(2, Write(directory, LogType.Debug, false).Length);
+        }
+
+        [Fact]
+        public void RolloverKeepsEveryLineInOrder()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Log log = new Log(directory, "app", "log", LogType.Debug, true, 50);
+            for (int i = 0; i < 8; i++)
+            {
+                log.writeLog("line " + i, LogInfoType.Info);
+            }
+            log.closeLog();
+
+            string archive = Directory.GetFiles(directory, "app-*.log").Single();
+            Assert.Equal("app-" + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + ".log", Path.GetFileName(archive));
+            string[] lines = File.ReadAllLines(archive).Concat(File.ReadAllLines(Path.Combine(directory, "app.log"))).ToArray();
+            Assert.Equal(Enumerable.Range(0, 8).Select(i => "line " + i), lines.Select(line => line.Substring(line.LastIndexOf("line "))));
         }
     }
 }
