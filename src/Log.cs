@@ -127,8 +127,8 @@ namespace BartenderPrintConsole
                         // Archive name takes a date suffix without zero padding, e.g.
                         // app-2024-3-7.log for app.log. The file's text is added to the end of
                         // that day's archive, so a later rollover on the same day keeps it too.
-                        string s = Path.Combine(DirectoryPath, string.Format("{0}{1}.{2}", FileName, "-" + DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString(), Extension));
-                        File.AppendAllText(s, File.ReadAllText(FullPath));
+                        string archivePath = Path.Combine(DirectoryPath, string.Format("{0}{1}.{2}", FileName, "-" + DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString(), Extension));
+                        File.AppendAllText(archivePath, File.ReadAllText(FullPath));
                         File.Delete(FullPath);
                         createLog();
                     }
